@@ -1,0 +1,7 @@
+namespace Hero_Namespace {
+    class GoLvlMessage : DefendLvlMessage {
+        public GoLvlMessage() {
+            Texture = "gomess";
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Hero_Namespace {
+    class GoLvlMessageL : DefendLvlMessage {
+        public GoLvlMessageL() {
+            Texture = "gomessl";
+        }
+    }
+}

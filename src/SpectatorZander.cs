@@ -1,0 +1,6 @@
+namespace Hero_Namespace {
+    class SpectatorZander : Spectator {
+        public SpectatorZander() : base("zander", "zander_bubble") {
+        }
+    }
+}
