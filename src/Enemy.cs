@@ -39,7 +39,7 @@ namespace Hero_Namespace {
 
             if (mAttackTimer > 0)
                 mAttackTimer--;
-            else if (InReach(hero, hero.Z) && Math.Abs(hero.Z - Z) <= 2) {
+            if (mAttackTimer == 0 && InReach(hero, hero.Z) && Math.Abs(hero.Z - Z) <= 2) {
                 mAttacks.AddAttack(this, mBaseDamage * EnLevel);
                 mAttackTimer = kAttackDelay;
             }

@@ -41,7 +41,7 @@ namespace Hero_Namespace {
 
             if (mPunchTimer > 0)
                 mPunchTimer--;
-            else if (keys.IsKeyDown(Keys.Space)) {
+            if (mPunchTimer == 0 && keys.IsKeyDown(Keys.Space)) {
                 mAttacks.AddAttack(this, kPunchDamage);
                 mPunchTimer = kPunchDelay;
             }

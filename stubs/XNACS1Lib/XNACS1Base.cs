@@ -11,7 +11,7 @@ namespace XNACS1Lib {
     public abstract class XNACS1Base : Game {
         public static World2D World { get; } = new World2D();
 
-        private static string sAudioName;
+        internal static string sAudioName;
         private static float sAudioVolume;
 
         private GraphicsDeviceManager mGraphics;
