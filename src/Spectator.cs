@@ -10,6 +10,7 @@ namespace Hero_Namespace {
         private WordBubble mBubble = new WordBubble();
         private string mBubbleTexture;
 
+        // A spectator is never hit, so its health does not matter.
         public Spectator(string texture, string bubbleTexture) : base(texture, 1) {
             mBubbleTexture = bubbleTexture;
         }
