@@ -41,10 +41,6 @@ namespace Hero_Namespace {
             return mHealth;
         }
 
-        public float GetFullHealth() {
-            return mFullHealth;
-        }
-
         public void ResetHealth() {
             mHealth = mFullHealth;
         }

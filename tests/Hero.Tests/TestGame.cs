@@ -30,7 +30,7 @@ namespace Hero_Namespace.Tests {
 
         public void KillEnemies() {
             foreach (Enemy e in mObjMgr.getEnemies())
-                e.TakeDamage(e.GetFullHealth());
+                e.TakeDamage(e.GetHealth());
         }
 
         public static IEnumerable<T> Drawn<T>() => XNACS1Rectangle.sDrawSet.OfType<T>();
