@@ -4,11 +4,11 @@ using Microsoft.Xna.Framework;
 namespace Hero_Namespace {
     /// <summary>
     /// A foe. It walks up to the hero once he comes near, or at once when it chases, and hits him
-    /// whenever he stands within its reach.
+    /// once he has stood within its reach for a while, and again each time he stays as long.
     /// </summary>
     class Enemy : Character {
         private const float kSightRange = 70;
-        private const int kAttackDelay = 60;    // frames between attacks
+        private const int kAttackDelay = 60;    // frames the hero stands in reach before each attack
 
         public bool chase = false;
         public int EnLevel = 1;     // multiplies the damage of each attack
@@ -37,11 +37,11 @@ namespace Hero_Namespace {
                 Z += MathHelper.Clamp(hero.Z - Z, -mSpeed, mSpeed);
             }
 
-            if (mAttackTimer > 0)
-                mAttackTimer--;
-            if (mAttackTimer == 0 && InReach(hero, hero.Z) && Math.Abs(hero.Z - Z) <= 2) {
+            if (!InReach(hero, hero.Z) || Math.Abs(hero.Z - Z) > 2)
+                mAttackTimer = 0;
+            else if (++mAttackTimer == kAttackDelay) {
                 mAttacks.AddAttack(this, mBaseDamage * EnLevel);
-                mAttackTimer = kAttackDelay;
+                mAttackTimer = 0;
             }
         }
     }

@@ -66,9 +66,12 @@ namespace Hero_Namespace.Tests {
         }
 
         [Fact]
-        public void EnemyInReachHitsByBaseDamageTimesLevelEverySixtyFrames() {
+        public void EnemyHitsByBaseDamageTimesLevelAfterSixtyFramesInReach() {
             TankFlipFlop tank = Place(new TankFlipFlop(), 55, 17);
             tank.EnLevel = 3;
+            for (int frame = 1; frame < 60; frame++)
+                mObjMgr.Update();
+            Assert.Equal(100, mHero.GetHealth());
             mObjMgr.Update();
             Assert.Equal(94, mHero.GetHealth());
             for (int frame = 1; frame < 60; frame++)
@@ -76,6 +79,19 @@ namespace Hero_Namespace.Tests {
             Assert.Equal(94, mHero.GetHealth());
             mObjMgr.Update();
             Assert.Equal(88, mHero.GetHealth());
+
+            // Out of reach there is no hit, and back in reach the count starts again.
+            for (int frame = 0; frame < 30; frame++)
+                mObjMgr.Update();
+            mHero.CenterX = 200;
+            for (int frame = 0; frame < 60; frame++)
+                mObjMgr.Update();
+            mHero.CenterX = 50;
+            for (int frame = 1; frame < 60; frame++)
+                mObjMgr.Update();
+            Assert.Equal(88, mHero.GetHealth());
+            mObjMgr.Update();
+            Assert.Equal(82, mHero.GetHealth());
         }
 
         [Fact]
