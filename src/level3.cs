@@ -46,12 +46,12 @@ namespace Hero_Namespace {
         /// <summary>
         /// True means the current wave's enemies and pickups have not been created yet. Each wave
         /// sets it false right after creating them, so it spawns exactly once, and every advance
-        /// sets it back to true. It is public: setting it true during a wave adds that wave's whole
-        /// group again.
+        /// and InitializeLevel set it back to true. It is public: setting it true during a wave
+        /// adds that wave's whole group again.
         /// </summary>
         public bool spawn = true;
         /// <summary>
-        /// InitializeLevel sets done and wavestate back to these same starting values.
+        /// InitializeLevel sets done, wavestate and spawn back to these same starting values.
         /// </summary>
         public level3() {
             // Depth band handed to the manager through setZValues. Every enemy second coordinate
@@ -82,6 +82,7 @@ namespace Hero_Namespace {
         public override void InitializeLevel(GameObjManager mgr, AttackManager attackmgr) {
             done = false;
             wavestate = waves.wave1;
+            spawn = true;
             XNACS1Base.PlayBackgroundAudio("lvl3_bg", 0.5f);
             // A new array on every call; panels from an earlier call are not reused.
             background = new XNACS1Rectangle[numberofbhimages];

@@ -70,6 +70,13 @@ namespace Hero_Namespace.Tests {
             Assert.Single(TestGame.Drawn<GameComplete>());
             game.Step(300);
             Assert.Equal(3, game.LevelNumber);
+
+            // Set up again after a finished run, the stage starts over with the first wave.
+            GameObjManager mgr = new GameObjManager(game.Player);
+            stage.InitializeLevel(mgr, new AttackManager(mgr));
+            stage.UpdateLevel();
+            Assert.Equal(level3.waves.wave1, stage.wavestate);
+            Assert.Equal(4, mgr.getEnemies().Count);
         }
     }
 }
