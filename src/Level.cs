@@ -9,7 +9,7 @@ namespace Hero_Namespace {
     abstract class Level {
         protected float zmin;
         protected float zmax;
-        protected int numberofbhimages;
+        protected int numberofbgimages;
         protected float mLevelWidth;
         protected XNACS1Rectangle[] background;
         protected GameObjManager objmgr;

@@ -15,7 +15,7 @@ namespace Hero_Namespace {
        public level1() {
             zmin = 0;
             zmax = 32;
-            numberofbhimages = 6;
+            numberofbgimages = 6;
             // 868 is a little less than the 870 covered by the six 145-wide background tiles.
             mLevelWidth = 868;
         }
@@ -31,8 +31,8 @@ namespace Hero_Namespace {
 
         public override void InitializeLevel(GameObjManager mgr, AttackManager attackmgr) {
             XNACS1Base.PlayBackgroundAudio("lvl1_bg", 0.5f);
-            background = new XNACS1Rectangle[numberofbhimages];
-            for (int i = 0; i < numberofbhimages; i++) {
+            background = new XNACS1Rectangle[numberofbgimages];
+            for (int i = 0; i < numberofbgimages; i++) {
                 background[i] = new XNACS1Rectangle();
                 background[i].CenterX = 72.5f + i * 145;
                 // Same tiling as stage two: tile i is centred at 72.5 + 145*i. The vertical centre

@@ -15,7 +15,7 @@ namespace Hero_Namespace {
             // Enemy rows use z from 0 to zmax. Some enemies below are placed at z 34, which lies
             // outside this range, so any clamping done by the object manager applies to them.
             zmax = 32;
-            numberofbhimages = 6;
+            numberofbgimages = 6;
             // 868 is a little less than the 870 covered by the six 145-wide background tiles, so
             // the last tile overhangs the playable width slightly.
             mLevelWidth = 868;
@@ -36,8 +36,8 @@ namespace Hero_Namespace {
 
         public override void InitializeLevel(GameObjManager mgr, AttackManager attackmgr) {
             XNACS1Base.PlayBackgroundAudio("lvl2_bg", 0.5f);
-            background = new XNACS1Rectangle[numberofbhimages];
-            for (int i = 0; i < numberofbhimages; i++) {
+            background = new XNACS1Rectangle[numberofbgimages];
+            for (int i = 0; i < numberofbgimages; i++) {
                 background[i] = new XNACS1Rectangle();
                 // Tile i is centred at 72.5 + 145*i, so the tiles butt edge to edge. For example,
                 // tile 0 spans 0 to 145 and tile 5 spans 725 to 870.

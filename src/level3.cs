@@ -61,7 +61,7 @@ namespace Hero_Namespace {
             zmax = 32.0f;
             // Sets the size of the backdrop array and the loop bound in InitializeLevel. With
             // 145-wide panels, 6 panels cover 0 to 870.
-            numberofbhimages = 6;
+            numberofbgimages = 6;
             // Every regular enemy starts at x 120 and the boss at 140, both below this width of
             // 144.
             mLevelWidth = 144;
@@ -85,8 +85,8 @@ namespace Hero_Namespace {
             spawn = true;
             XNACS1Base.PlayBackgroundAudio("lvl3_bg", 0.5f);
             // A new array on every call; panels from an earlier call are not reused.
-            background = new XNACS1Rectangle[numberofbhimages];
-            for (int i = 0; i < numberofbhimages; i++) {
+            background = new XNACS1Rectangle[numberofbgimages];
+            for (int i = 0; i < numberofbgimages; i++) {
                 background[i] = new XNACS1Rectangle();
                 // Panels sit edge to edge. Panel i is centred at 72.5 + 145*i, e.g. i = 0 spans 0
                 // to 145, i = 1 spans 145 to 290, and i = 5 spans 725 to 870.
